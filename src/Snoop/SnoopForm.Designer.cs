@@ -124,7 +124,9 @@ namespace snoop
             this.tbInput.Font = new System.Drawing.Font("Segoe UI", 10.2F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.tbInput.Location = new System.Drawing.Point(4, 4);
             this.tbInput.Name = "tbInput";
+#if NETCOREAPP
             this.tbInput.PlaceholderText = "Enter the printer IP address";
+#endif
             this.tbInput.Size = new System.Drawing.Size(631, 30);
             this.tbInput.TabIndex = 0;
             // 

@@ -77,8 +77,8 @@ namespace snoop
             if( ModifierKeys.HasFlag(Keys.Control))
                 if (ModifierKeys.HasFlag(Keys.Alt))
                 {
-                    updatePatchToolStripMenuItem.Visible = !updatePatchToolStripMenuItem.Visible;
-                    softwareToolStripMenuItem.Visible = !softwareToolStripMenuItem.Visible;
+                    updatePatchToolStripMenuItem.Visible = !updatePatchToolStripMenuItem.Available;
+                    softwareToolStripMenuItem.Visible = !softwareToolStripMenuItem.Available;
                 }
         }
 
