@@ -54,14 +54,15 @@ namespace Snoop.Tests
         public void ExtractLogsBringsBackTheLogFolder()
         {
             string logs = "/var/log/bcn3d";
-            fill(logs, "printer.log", Path.Combine("sub", "motion.log"));
+            string[] names = { "printer.log", Path.Combine("sub", "motion.log") };
+            fill(logs, names);
             PrinterComm comm = new PrinterComm();
 
             Assert.True(comm.connect(printer));
             string dir = comm.copylogs();
             try
             {
-                foreach (string name in new[] { "printer.log", Path.Combine("sub", "motion.log") })
+                foreach (string name in names)
                     Assert.Equal(File.ReadAllText(Path.Combine(logs, name)), File.ReadAllText(Path.Combine(dir, name)));
             }
             finally
