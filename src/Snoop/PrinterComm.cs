@@ -3,6 +3,7 @@ using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
 using Renci.SshNet;
+using Renci.SshNet.Common;
 using Renci.SshNet.Sftp;
 
 namespace Bcn3d.Remote
@@ -32,6 +33,7 @@ namespace Bcn3d.Remote
         private const string logsPath = "/var/log/bcn3d";
         private const string downloadsPath = "/var/lib/bcn3d/downloads";
         private const string updatePath = "/var/lib/bcn3d/update";
+        private static readonly string knownHostsPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Snoop", "known_hosts");
 
         public delegate void ErrorHandler(PrinterCommEventArgs e);
         public event ErrorHandler Error;
@@ -53,6 +55,8 @@ namespace Bcn3d.Remote
             PrivateKeyFile key = new PrivateKeyFile(new MemoryStream(Encoding.ASCII.GetBytes(Snoop.Properties.Resources.key_test)));
             ssh = new SshClient(ip, port, user, key);
             sftp = new SftpClient(ip, port, user, key);
+            ssh.HostKeyReceived += (s, e) => e.CanTrust = trustHostKey(ip, e);
+            sftp.HostKeyReceived += (s, e) => e.CanTrust = trustHostKey(ip, e);
             try
             {
                 ssh.Connect();
@@ -63,6 +67,19 @@ namespace Bcn3d.Remote
                 Error?.Invoke(new PrinterCommEventArgs(e.Message));
                 return false;
             }
+            return true;
+        }
+
+        // A printer's host key is trusted on first use and refused when it changes, as in ssh's known_hosts
+        private bool trustHostKey(string ip, HostKeyEventArgs e)
+        {
+            string entry = ip + " " + e.HostKeyName + " " + Convert.ToBase64String(e.HostKey);
+            if (File.Exists(knownHostsPath))
+                foreach (string line in File.ReadAllLines(knownHostsPath))
+                    if (line.StartsWith(ip + " "))
+                        return line == entry;
+            Directory.CreateDirectory(Path.GetDirectoryName(knownHostsPath));
+            File.AppendAllText(knownHostsPath, entry + Environment.NewLine);
             return true;
         }
 

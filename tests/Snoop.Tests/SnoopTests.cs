@@ -133,6 +133,19 @@ namespace Snoop.Tests
             {
                 Directory.Move(moved, logs);
             }
+
+            string knownHosts = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Snoop", "known_hosts");
+            string[] known = File.ReadAllLines(knownHosts);
+            File.WriteAllText(knownHosts, printer + " ssh-ed25519 " + Convert.ToBase64String(Guid.NewGuid().ToByteArray()) + Environment.NewLine);
+            try
+            {
+                Assert.False(comm.connect(printer));
+                Assert.Equal(3, errors.Count);
+            }
+            finally
+            {
+                File.WriteAllLines(knownHosts, known);
+            }
         }
     }
 }
